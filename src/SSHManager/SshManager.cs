@@ -134,7 +134,8 @@ namespace SSHManager
             catch
             {
                 // Any failure returns false, including a port string that Convert.ToInt32 cannot
-                // parse.
+                // parse. Clearing the session makes the next call build and connect a new one.
+                m_sshCp = null;
                 return false;
             }
         }
