@@ -59,7 +59,6 @@ namespace AndroTTS.Tests
                 form.txtCommand.Text = "uname -a";
                 form.btnSave.PerformClick();
             });
-            WithMainForm(form => { });
             MainForm reopened = new MainForm();
             Assert.Equal("uname -a", reopened.txtCommand.Text);
             Assert.Equal(SshManagerTests.Host, reopened.txtHost.Text);
