@@ -92,6 +92,7 @@ namespace CSharp
                 if (c.Enabled && !string.IsNullOrEmpty(c.Name))
                     SaveControlsValue(RegSubKey + "\\" + c.Name, c);
             }
+            rs.Close();
         }
 
 
@@ -124,6 +125,7 @@ namespace CSharp
                     LoadControlsValue(RegSubKey + "\\" + c.Name, c);
 
             }
+            rs.Close();
         }
 
         /// <summary>

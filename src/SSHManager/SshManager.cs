@@ -111,8 +111,8 @@ namespace SSHManager
             try
             {
                 bool FirstConnect = false;
-                // Only the first call creates and connects the session; later calls reuse it and
-                // return true without reconnecting.
+                // Only the first call creates and connects the session and sets its events; later
+                // calls reuse it and return true without reconnecting.
                 if (m_sshCp == null)
                 {
                     FirstConnect = true;
@@ -121,9 +121,12 @@ namespace SSHManager
                 }
 
                 /* set status events */
-                m_sshCp.OnTransferStart += new FileTransferEvent(sshCp_OnTransferStart);
-                m_sshCp.OnTransferProgress += new FileTransferEvent(sshCp_OnTransferProgress);
-                m_sshCp.OnTransferEnd += new FileTransferEvent(sshCp_OnTransferEnd);
+                if (FirstConnect)
+                {
+                    m_sshCp.OnTransferStart += new FileTransferEvent(sshCp_OnTransferStart);
+                    m_sshCp.OnTransferProgress += new FileTransferEvent(sshCp_OnTransferProgress);
+                    m_sshCp.OnTransferEnd += new FileTransferEvent(sshCp_OnTransferEnd);
+                }
                 
                 /* connect to SSH server if first time */
                 if (FirstConnect)
@@ -134,7 +137,10 @@ namespace SSHManager
             catch
             {
                 // Any failure returns false, including a port string that Convert.ToInt32 cannot
-                // parse. Clearing the session makes the next call build and connect a new one.
+                // parse. Closing and clearing the session makes the next call build and connect a
+                // new one.
+                if (m_sshCp != null)
+                    m_sshCp.Close();
                 m_sshCp = null;
                 return false;
             }
@@ -168,7 +174,9 @@ namespace SSHManager
             }
             catch (Exception ex)
             {
-                // Clearing the session makes the next call build and connect a new one.
+                // Closing and clearing the session makes the next call build and connect a new one.
+                if (exec != null)
+                    exec.Close();
                 exec = null;
                 System.Diagnostics.Trace.WriteLine(ex.Message);
             }
