@@ -118,11 +118,8 @@ namespace SSHManager
                     FirstConnect = true;
                     m_sshCp = new Sftp(m_Host, m_User);
                     m_sshCp.Password = m_Password;
-                }
 
-                /* set status events */
-                if (FirstConnect)
-                {
+                    /* set status events */
                     m_sshCp.OnTransferStart += new FileTransferEvent(sshCp_OnTransferStart);
                     m_sshCp.OnTransferProgress += new FileTransferEvent(sshCp_OnTransferProgress);
                     m_sshCp.OnTransferEnd += new FileTransferEvent(sshCp_OnTransferEnd);
