@@ -158,7 +158,7 @@ namespace CSharp
                 {
                     throw new Exception("Invalid pattern");
                 }
-                res += x * (long)Math.Pow(MaxL, Val.Length - (double)i);
+                res += x * (long)Math.Pow(MaxL, Val.Length - i);
                 i--;
             }
         }
