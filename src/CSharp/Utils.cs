@@ -42,21 +42,21 @@ namespace CSharp
         }
 
         /// <summary>
-        /// Replaces every non-overlapping occurrence of b in a with c, scanning left to right; the
-        /// text after the last match is kept as is.
+        /// Replaces every non-overlapping occurrence of oldValue in text with newValue, scanning left
+        /// to right; the text after the last match is kept as is.
         /// </summary>
-        public static void SubstStr(ref string a, string b,string c)
+        public static void SubstStr(ref string text, string oldValue,string newValue)
         {
             int i;
-            string d = "";
+            string result = "";
 
-            while ((-1) != (i = a.IndexOf(b)))
+            while ((-1) != (i = text.IndexOf(oldValue)))
             {
-                d = d + a.Substring(0, i) + c;
-                a = a.Substring(i + b.Length);
+                result = result + text.Substring(0, i) + newValue;
+                text = text.Substring(i + oldValue.Length);
             }
-            d += a;
-            a = d;
+            result += text;
+            text = result;
         }
 
         /// <summary>
